@@ -20,7 +20,7 @@ namespace PuntoExe.Patterns.PXOAV.Tests
 		{
 			KBModel model = new KBModel();
 			model.Add(new Artech.Genexus.Common.Objects.Attribute { Name = "Other", ContextualTitleProperty = "Other", ColumnTitle = "Other" });
-			model.Add(new Artech.Genexus.Common.Objects.Attribute { Name = "OAVReadOnly", ContextualTitleProperty = "Read only", ColumnTitle = "Read only?" });
+			model.Add(new Artech.Genexus.Common.Objects.Attribute { Name = "OAVReadOnly", ContextualTitleProperty = "Read & only", ColumnTitle = "Read <only> & locked" });
 			model.Add(new PXOAVSettings { Part = new KBObjectPart { Xml = "<Settings><SystemAttribute Key='Other' Value='Other'/><SystemAttribute Key='SystemObjectOAVAttributeReadOnly' Value='OAVReadOnly'/><Suffix Key='DefinitionAttributes' Value='Def'/><Suffix Key='DefinitionReadOnly' Value='RO'/></Settings>" } });
 			PatternInstance instance = model.Add(new PatternInstance { PatternPart = new KBObjectPart { Xml = "<Instance><Definition AttributesPrefix='Prd'/></Instance>" } });
 			ITemplateInterface template = (ITemplateInterface)TemplatesClassesFactory.GetTemplateInstance("OAVAttributeDefinitionReadOnly");
@@ -32,8 +32,8 @@ namespace PuntoExe.Patterns.PXOAV.Tests
 
 			string xml = writer.ToString();
 			Assert.StartsWith("<Object Type=\"Attribute\" Id=\"OAVAttributeDefinitionReadOnly\" name=\"PrdDefRO\"", xml);
-			Assert.Contains("<Name>ContextualTitle</Name><Value>Read only</Value>", xml);
-			Assert.Contains("<Name>VERTICAL_DESCRIPTION</Name><Value>Read only?</Value>", xml);
+			Assert.Contains("<Name>ContextualTitle</Name><Value>Read &amp; only</Value>", xml);
+			Assert.Contains("<Name>VERTICAL_DESCRIPTION</Name><Value>Read &lt;only&gt; &amp; locked</Value>", xml);
 		}
 	}
 }

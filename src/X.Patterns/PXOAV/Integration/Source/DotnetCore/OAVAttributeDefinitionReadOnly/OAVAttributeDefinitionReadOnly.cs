@@ -150,9 +150,9 @@ public virtual void CreateEmptyPropertiesTable()
     Write(writer, "\" >\r\n       <Properties><Property><Name>Name</Name><Value>");
     Write(writer, strDefAtt);                
     Write(writer, @"</Value></Property><Property><Name>ContextualTitle</Name><Value>");
-    Write(writer, oDefAtt.ContextualTitleProperty);                                               
+    Write(writer, System.Security.SecurityElement.Escape(oDefAtt.ContextualTitleProperty));                                               
     Write(writer, @"</Value></Property><Property><Name>VERTICAL_DESCRIPTION</Name><Value>");
-    Write(writer, oDefAtt.ColumnTitle);                                                             
+    Write(writer, System.Security.SecurityElement.Escape(oDefAtt.ColumnTitle));                                                             
     Write(writer, "</Value></Property><Property><Name>ATTCUSTOMTYPE</Name><Value>bas:Boolean</Value></Property></Properties> \r\n</Object>\r\n");
 		}
 		public virtual void DisposeDomain()
